@@ -1,0 +1,24 @@
+namespace CardsGameFramework.GameObjects.Cards
+{
+    /// <summary>
+    /// secondValue is an alternative score that one card in a hand may use instead of value. A null
+    /// secondValue means there is no alternative.
+    /// </summary>
+    public class CardScoreValue
+    {
+        public CardValue cardValue;
+        public int value;
+        public int? secondValue = null;
+        public CardScoreValue(CardValue face, int score)
+        {
+            this.cardValue = face;
+            this.value = score;
+        }
+        public CardScoreValue(CardValue face, int score, int secondScore)
+        {
+            this.cardValue = face;
+            this.value = score;
+            this.secondValue = secondScore;
+        }
+    }
+}
