@@ -81,7 +81,6 @@ namespace CardsGameFramework.GameObjects.CardWinLists
             // not run again on the next read.
             WinList = new Dictionary<List<CardDescription>, WinListDefinition>();
         }
-    }
 
     /// <summary>
     /// simple definition class fo win list definition for cards
@@ -96,5 +95,6 @@ namespace CardsGameFramework.GameObjects.CardWinLists
             ScoreValue = scoreValue;
             WinDesctiption = winDescription;
         }
+    }
     }
 }

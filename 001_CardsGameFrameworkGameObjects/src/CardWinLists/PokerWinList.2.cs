@@ -1,5 +1,4 @@
 using CardsGameFramework.GameObjects.Cards;
-using CardsGameFramework.GameObjects.Cards.DeckCardDefinition;
 using System.Collections.Generic;
 using static CardsGameFramework.GameObjects.Cards.CardValue;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CardsGameFramework.GameObjects.Cards;
 using CardsGameFramework.GameObjects.CardSetLists;
-using CardsGameFramework.GameObjects.Exceptions;
 
 namespace CardsGameFramework.GameObjects.CardWinLists {
     public partial class PokerWinList : CardWinList {

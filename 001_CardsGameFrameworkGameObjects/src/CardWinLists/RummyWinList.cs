@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CardsGameFramework.GameObjects.CardSetLists;
-using CardsGameFramework.GameObjects.CardPlayerLists;
 using CardsGameFramework.GameObjects.Cards;
 
 namespace CardsGameFramework.GameObjects.CardWinLists

@@ -5,10 +5,10 @@ namespace CardsGameFramework.GameObjects.Cards
     /// </summary>
     public class CardDescription
     {
-        public CardDescription(CardFace? cFace, CardValue? cValue)
+        public CardDescription(CardFace? cFace = null, CardValue? value = null)
         {
             this.face = cFace;
-            this.value = cValue;
+            this.value = value;
         }
 
         private CardFace? face;
