@@ -55,9 +55,23 @@ namespace CardsGameFrameworkGameObjects.Tests
 
             Assert.Throws<InvalidOperationException>(() => set.TakeTopCards(3));
             Assert.Throws<InvalidOperationException>(() => set.TakeBottomCards(3));
+            Assert.Throws<InvalidOperationException>(() => set.TakeRandomCards(3));
             Assert.Equal(2, set.Cards.Count);
             Assert.Equal(2, set.TakeAllCards().Count);
             Assert.Throws<InvalidOperationException>(() => set.TakeTopCard());
+        }
+
+        [Fact]
+        public void FreshDeckAndDeckPutBackInOrderAreTheSame()
+        {
+            List<string> fresh = new SetOfCards(2).Cards.ConvertAll(c => c.ToString());
+            SetOfCards deck = new SetOfCards(2);
+            deck.ShuffleCards();
+            deck.PutCardsInOrder();
+
+            Assert.Equal("CARD_CLUB_TWO", fresh[0]);
+            Assert.Equal("CARD_SPADE_ACE", fresh[51]);
+            Assert.Equal(fresh, deck.Cards.ConvertAll(c => c.ToString()));
         }
 
         [Fact]

@@ -102,9 +102,9 @@ namespace CardsGameFramework.GameObjects.Cards
             {
                 foreach (CardValue value in this.CardValues)
                 {
-                    // Each card is inserted at the top, so the finished deck runs in reverse: the
-                    // ace of spades on top and the two of clubs at the bottom.
-                    AddCardToTop(face, value);
+                    // Each card is added at the bottom, so the deck runs in default order: the
+                    // two of clubs on top and the ace of spades at the bottom.
+                    AddCardToBottom(face, value);
                 }
             }
         }
@@ -263,9 +263,9 @@ namespace CardsGameFramework.GameObjects.Cards
 
         public List<Card> TakeRandomCards(int numCards)
         {
-            // Only checks that the deck is not empty. If numCards is more than the count,
-            // TakeRandomCard throws partway, and the cards already removed are not returned.
-            if (this.Cards != null && this.Cards.Count > 0)
+            // The count is checked before anything is removed, so a failed request leaves the deck
+            // unchanged.
+            if (this.Cards != null && this.Cards.Count >= numCards)
             {
                 List<Card> output = new List<Card>();
                 for (int i = 0; i < numCards; i++)

@@ -332,8 +332,7 @@ namespace GameObjects.GameManagers
         /// <returns></returns>
         public static List<Card> GetCardsFromDeck(int numberOfCards)
         {
-            // How many cards come back when the deck holds fewer than requested depends on
-            // TakeRandomCards.
+            // When the deck holds fewer than requested, TakeRandomCards throws and keeps every card.
             return CardsBoard[CardDeckName].TakeRandomCards(numberOfCards);
         }
 
