@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CardsGameFramework.GameObjects.Cards;
 using CardsGameFramework.GameObjects.CardSetLists;
 using Xunit;
@@ -29,6 +30,14 @@ namespace CardsGameFrameworkGameObjects.Tests
             Assert.Equal(2, CardSet_Normal_2Jokers.GetCardDescriptions().FindAll(d => d.Face == CardFace.JOKER && d.Value == null).Count);
             Assert.Equal(108, CardSet_Uno.GetCardDescriptions().Count);
             Assert.Equal(8, CardSet_Uno.GetCardDescriptions().FindAll(d => d.Value == null).Count);
+        }
+
+        [Fact]
+        public void CardSetFacesAreBasicThenSpecial()
+        {
+            Assert.Equal(CardSet_Normal.GetBasicCardFaces().Concat(CardSet_Normal.GetSpecialCardFaces()), CardSet_Normal.GetAllCardFaces());
+            Assert.Equal(CardSet_Normal_2Jokers.GetBasicCardFaces().Concat(CardSet_Normal_2Jokers.GetSpecialCardFaces()), CardSet_Normal_2Jokers.GetAllCardFaces());
+            Assert.Equal(CardSet_Uno.GetBasicCardFaces().Concat(CardSet_Uno.GetSpecialCardFaces()), CardSet_Uno.GetAllCardFaces());
         }
 
         [Fact]

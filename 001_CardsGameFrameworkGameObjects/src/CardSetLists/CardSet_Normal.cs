@@ -14,12 +14,9 @@ namespace CardsGameFramework.GameObjects.CardSetLists
         /// </summary>
         private static List<CardDescription> cardDescriptions = null;
 
-        /// <summary>
-        /// JOKER is listed here even though this deck never deals one.
-        /// </summary>
         public static List<CardFace> GetAllCardFaces()
         {
-            return new List<CardFace> { CardFace.HEART, CardFace.DIAMOND, CardFace.SPADE, CardFace.CLUB, CardFace.JOKER };
+            return new List<CardFace> { CardFace.HEART, CardFace.DIAMOND, CardFace.SPADE, CardFace.CLUB };
         }
         public static List<CardFace> GetBasicCardFaces()
         {
