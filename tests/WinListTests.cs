@@ -48,14 +48,41 @@ namespace CardsGameFrameworkGameObjects.Tests
             Assert.Equal(1, royal.ScoreValue);
             Assert.Equal("ROYAL FLUSH", royal.WinDesctiption);
 
-            List<Card> twoPair = Hand((CardValue.KING, CardFace.HEART), (CardValue.KING, CardFace.CLUB), (CardValue.FIVE, CardFace.SPADE), (CardValue.FIVE, CardFace.HEART), (CardValue.NINE, CardFace.DIAMOND));
-            List<Card> pair = Hand((CardValue.ACE, CardFace.HEART), (CardValue.ACE, CardFace.CLUB), (CardValue.FIVE, CardFace.SPADE), (CardValue.SEVEN, CardFace.HEART), (CardValue.NINE, CardFace.DIAMOND));
-            Assert.Equal("TWO PAIR KING / FIVE", Check(twoPair, poker).WinDesctiption);
-            Assert.Equal(2, WinListChecker.CheckWinList(pair, twoPair, poker));
+            List<Card> aceHigh = Hand((CardValue.TEN, CardFace.HEART), (CardValue.JACK, CardFace.CLUB), (CardValue.QUEEN, CardFace.SPADE), (CardValue.KING, CardFace.HEART), (CardValue.ACE, CardFace.DIAMOND));
+            List<Card> fiveHigh = Hand((CardValue.ACE, CardFace.HEART), (CardValue.TWO, CardFace.CLUB), (CardValue.THREE, CardFace.SPADE), (CardValue.FOUR, CardFace.HEART), (CardValue.FIVE, CardFace.DIAMOND));
+            Assert.Equal("Straight - ACE", Check(aceHigh, poker).WinDesctiption);
+            Assert.Equal("Straight - FIVE", Check(fiveHigh, poker).WinDesctiption);
+            Assert.Equal(1, WinListChecker.CheckWinList(aceHigh, fiveHigh, poker));
 
             Dictionary<string, List<int>> display = poker.DisplayWinList();
             Assert.Equal(new List<int> { 1, 1, 1, 1 }, display["ROYAL FLUSH"]);
             Assert.Equal(new List<int> { 90013 }, display["HIGH CARD TWO"]);
+        }
+
+        [Fact]
+        public void PokerHandKindsRankInOrder()
+        {
+            PokerWinList poker = new PokerWinList();
+            List<List<Card>> strongestFirst = new List<List<Card>>
+            {
+                Hand((CardValue.ACE, CardFace.SPADE), (CardValue.KING, CardFace.SPADE), (CardValue.QUEEN, CardFace.SPADE), (CardValue.JACK, CardFace.SPADE), (CardValue.TEN, CardFace.SPADE)),
+                Hand((CardValue.NINE, CardFace.HEART), (CardValue.EIGHT, CardFace.HEART), (CardValue.SEVEN, CardFace.HEART), (CardValue.SIX, CardFace.HEART), (CardValue.FIVE, CardFace.HEART)),
+                Hand((CardValue.NINE, CardFace.HEART), (CardValue.NINE, CardFace.CLUB), (CardValue.NINE, CardFace.SPADE), (CardValue.NINE, CardFace.DIAMOND), (CardValue.TWO, CardFace.HEART)),
+                Hand((CardValue.KING, CardFace.HEART), (CardValue.KING, CardFace.CLUB), (CardValue.KING, CardFace.SPADE), (CardValue.FOUR, CardFace.DIAMOND), (CardValue.FOUR, CardFace.HEART)),
+                Hand((CardValue.TWO, CardFace.CLUB), (CardValue.FIVE, CardFace.CLUB), (CardValue.SEVEN, CardFace.CLUB), (CardValue.NINE, CardFace.CLUB), (CardValue.JACK, CardFace.CLUB)),
+                Hand((CardValue.FOUR, CardFace.HEART), (CardValue.FIVE, CardFace.CLUB), (CardValue.SIX, CardFace.SPADE), (CardValue.SEVEN, CardFace.DIAMOND), (CardValue.EIGHT, CardFace.HEART)),
+                Hand((CardValue.QUEEN, CardFace.HEART), (CardValue.QUEEN, CardFace.CLUB), (CardValue.QUEEN, CardFace.SPADE), (CardValue.THREE, CardFace.DIAMOND), (CardValue.SEVEN, CardFace.HEART)),
+                Hand((CardValue.JACK, CardFace.HEART), (CardValue.JACK, CardFace.CLUB), (CardValue.SIX, CardFace.SPADE), (CardValue.SIX, CardFace.DIAMOND), (CardValue.ACE, CardFace.HEART)),
+                Hand((CardValue.TEN, CardFace.HEART), (CardValue.TEN, CardFace.CLUB), (CardValue.THREE, CardFace.SPADE), (CardValue.FIVE, CardFace.DIAMOND), (CardValue.EIGHT, CardFace.HEART)),
+                Hand((CardValue.KING, CardFace.HEART), (CardValue.NINE, CardFace.CLUB), (CardValue.SEVEN, CardFace.SPADE), (CardValue.FOUR, CardFace.DIAMOND), (CardValue.TWO, CardFace.HEART))
+            };
+            List<int> scores = strongestFirst.ConvertAll(hand => Check(hand, poker).ScoreValue);
+
+            Assert.Equal(1, scores[0]);
+            for (int i = 1; i < scores.Count; i++)
+            {
+                Assert.True(scores[i - 1] < scores[i], "hand " + (i - 1) + " scores " + scores[i - 1] + ", hand " + i + " scores " + scores[i]);
+            }
         }
 
         [Fact]

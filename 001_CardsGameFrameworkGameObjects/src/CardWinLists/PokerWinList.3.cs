@@ -151,14 +151,14 @@ namespace CardsGameFramework.GameObjects.CardWinLists
 
         /// <summary>
         /// Adds one entry for each straight, from five-high up to ace-high. That gives ten entries,
-        /// numbered 6000 to 6009. Here the number goes up as the top card goes up, which is the
-        /// opposite of the three-of-a-kind block above. The whole 6000 block sits below the 7000
-        /// block. Each pattern lists values only, in ascending order, with no suits.
+        /// numbered 6009 down to 6000. As in the three-of-a-kind block above, a higher top card
+        /// gets a lower number. The whole 6000 block sits below the 7000 block. Each pattern lists
+        /// values only, in ascending order, with no suits.
         /// </summary>
         private void AddWinList_Straight()
         {
             // In the ace-low straight, the ace counts as the low card. It is listed first, ahead
-            // of TWO, and the straight is named after its five. It takes the lowest number, 6000,
+            // of TWO, and the straight is named after its five. It takes the highest number, 6009,
             // because FIVE is the top card that counts.
             WinList.Add(
                 new List<CardDescription>
@@ -169,12 +169,12 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.FOUR),
                     new CardDescription(value: CardValue.FIVE)
                 },
-                new WinListDefinition(6000, "Straight - FIVE")
+                new WinListDefinition(6009, "Straight - FIVE")
             );
 
             // From here on, each straight starts one value higher than the last and ends on the
-            // value in its name. The number goes up by one each time. For example, TWO to SIX is
-            // 6001 and THREE to SEVEN is 6002.
+            // value in its name. The number goes down by one each time. For example, TWO to SIX is
+            // 6008 and THREE to SEVEN is 6007.
             WinList.Add(
                 new List<CardDescription>
                 {
@@ -184,7 +184,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.FIVE),
                     new CardDescription(value: CardValue.SIX)
                 },
-                new WinListDefinition(6001, "Straight - SIX")
+                new WinListDefinition(6008, "Straight - SIX")
             );
 
             WinList.Add(
@@ -196,7 +196,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.SIX),
                     new CardDescription(value: CardValue.SEVEN)
                 },
-                new WinListDefinition(6002, "Straight - SEVEN")
+                new WinListDefinition(6007, "Straight - SEVEN")
             );
             
             WinList.Add(
@@ -208,7 +208,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.SEVEN),
                     new CardDescription(value: CardValue.EIGHT)
                 },
-                new WinListDefinition(6003, "Straight - EIGHT")
+                new WinListDefinition(6006, "Straight - EIGHT")
             );
             
             WinList.Add(
@@ -220,7 +220,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.EIGHT),
                     new CardDescription(value: CardValue.NINE)
                 },
-                new WinListDefinition(6004, "Straight - NINE")
+                new WinListDefinition(6005, "Straight - NINE")
             );
             
             WinList.Add(
@@ -232,7 +232,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.NINE),
                     new CardDescription(value: CardValue.TEN)
                 },
-                new WinListDefinition(6005, "Straight - TEN")
+                new WinListDefinition(6004, "Straight - TEN")
             );
 
             WinList.Add(
@@ -244,7 +244,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.TEN),
                     new CardDescription(value: CardValue.JACK)
                 },
-                new WinListDefinition(6006, "Straight - JACK")
+                new WinListDefinition(6003, "Straight - JACK")
             );
 
             WinList.Add(
@@ -256,7 +256,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.JACK),
                     new CardDescription(value: CardValue.QUEEN)
                 },
-                new WinListDefinition(6007, "Straight - QUEEN")
+                new WinListDefinition(6002, "Straight - QUEEN")
             );
 
             WinList.Add(
@@ -268,11 +268,11 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.QUEEN),
                     new CardDescription(value: CardValue.KING)
                 },
-                new WinListDefinition(6008, "Straight - KING")
+                new WinListDefinition(6001, "Straight - KING")
             );
 
             // In the ace-high straight, the ace counts as the high card. It is listed last, after
-            // KING, and takes the top number, 6009. ACE is the only value that appears in two
+            // KING, and takes the lowest number, 6000. ACE is the only value that appears in two
             // straight patterns, once at each end. Any check for card order must allow both
             // places.
             WinList.Add(
@@ -284,7 +284,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     new CardDescription(value: CardValue.KING),
                     new CardDescription(value: CardValue.ACE)
                 },
-                new WinListDefinition(6009, "Straight - ACE")
+                new WinListDefinition(6000, "Straight - ACE")
             );
         }
     }
