@@ -122,6 +122,18 @@ namespace CardsGameFrameworkGameObjects.Tests
         }
 
         [Fact]
+        public void ExactMatchCountsTheHandAgainstEachPattern()
+        {
+            SnapWinList snap = new SnapWinList();
+            Assert.Empty(snap.WinList);
+            Assert.True(snap.ExactMatchNumberOfCards);
+            snap.SetWinList_Snap_IgnoreFace(CardValue.FIVE);
+
+            Assert.Equal("SNAP - FIVE", Check(Hand((CardValue.FIVE, CardFace.HEART), (CardValue.FIVE, CardFace.SPADE)), snap).WinDesctiption);
+            Assert.Null(Check(Hand((CardValue.FIVE, CardFace.HEART), (CardValue.FIVE, CardFace.SPADE), (CardValue.SIX, CardFace.CLUB)), snap));
+        }
+
+        [Fact]
         public void CheckerPicksTheBestHandAndTheWinner()
         {
             PokerWinList poker = new PokerWinList();

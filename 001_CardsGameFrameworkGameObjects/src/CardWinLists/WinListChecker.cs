@@ -20,11 +20,6 @@ namespace CardsGameFramework.GameObjects.CardWinLists
 
             if (winList != null && myCards != null)
             {
-                if (winList.ExactMatchNumberOfCards && myCards.Count != winList.WinList.Count)
-                {
-                    return null;
-                }
-
                 if (winList.WinList != null)
                 {
                     foreach (List<CardDescription> winCards in winList.WinList.Keys)
@@ -77,9 +72,9 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                             }
                         }
                         // A pattern is met once all its cards are used up, and extra hand cards do
-                        // not block it. Keeps the best score, which is the lowest when
-                        // InvertedScoring is set.
-                        if (cardList.Count == 0 && 
+                        // not block it unless ExactMatchNumberOfCards is set. Keeps the best score,
+                        // which is the lowest when InvertedScoring is set.
+                        if (cardList.Count == 0 && (!winList.ExactMatchNumberOfCards || myCards.Count == winCards.Count) && 
                             (winValue == null 
                             || (winList.InvertedScoring && winList.WinList[winCards].ScoreValue < winValue.ScoreValue
                             || (winList.InvertedScoring == false && winList.WinList[winCards].ScoreValue > winValue.ScoreValue))))
