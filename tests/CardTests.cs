@@ -53,6 +53,9 @@ namespace CardsGameFrameworkGameObjects.Tests
             Assert.Equal(CardValue.FIVE, set.ReadBottomCard().Value);
             Assert.Same(king, set.TakeTopCard());
             Assert.Equal(CardFace.HEART, set.TakeBottomCard().Description.Face);
+            set.SelectCard(two);
+            set.SelectCard(king);
+            Assert.Equal(new List<Card> { two }, set.SelectedCards);
             Assert.Same(two, set.TakeCard(new Card(CardValue.TWO, CardFace.CLUB)));
             Assert.Null(set.ReadTopCard());
         }
@@ -88,9 +91,11 @@ namespace CardsGameFrameworkGameObjects.Tests
         {
             SetOfCards deck = new SetOfCards(2);
             deck.ShuffleCards();
+            List<Card> reversed = new List<Card>(deck.Cards);
+            reversed.Reverse();
             deck.FlipCardPositions(true);
 
-            Assert.Equal(54, deck.Cards.Count);
+            Assert.Equal(reversed, deck.Cards);
             Assert.Equal(53, new HashSet<string>(deck.Cards.ConvertAll(c => c.ToString())).Count);
             Assert.All(deck.Cards, c => Assert.False(c.Turned));
         }
