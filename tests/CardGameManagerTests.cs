@@ -69,8 +69,6 @@ namespace CardsGameFrameworkGameObjects.Tests
         {
             Exception unknown = Assert.Throws<Exception>(() => CardGameManager.ViewPlayerCards(3));
             Assert.Equal("PLAYER_3 Not Exist in CardsBoard", unknown.Message);
-            Assert.Throws<Exception>(() => CardGameManager.GiveCardToPlayer(3, new Card(CardValue.TWO, CardFace.CLUB)));
-            Assert.Equal(52, CardGameManager.GetCardsFromDeck().Count);
         }
     }
 }

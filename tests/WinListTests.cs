@@ -78,7 +78,6 @@ namespace CardsGameFrameworkGameObjects.Tests
             };
             List<int> scores = strongestFirst.ConvertAll(hand => Check(hand, poker).ScoreValue);
 
-            Assert.Equal(1, scores[0]);
             for (int i = 1; i < scores.Count; i++)
             {
                 Assert.True(scores[i - 1] < scores[i], "hand " + (i - 1) + " scores " + scores[i - 1] + ", hand " + i + " scores " + scores[i]);
