@@ -56,6 +56,11 @@ namespace CardsGameFrameworkGameObjects.Tests
             set.SelectCard(two);
             set.SelectCard(king);
             Assert.Equal(new List<Card> { two }, set.SelectedCards);
+            set.AddCardToTop(king);
+            set.SelectCard(king);
+            set.ClearSelectedCard(king);
+            Assert.Equal(new List<Card> { two }, set.SelectedCards);
+            set.TakeTopCard();
             Assert.Same(two, set.TakeCard(new Card(CardValue.TWO, CardFace.CLUB)));
             Assert.Null(set.ReadTopCard());
         }

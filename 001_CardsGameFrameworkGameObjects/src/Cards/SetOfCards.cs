@@ -114,7 +114,10 @@ namespace CardsGameFramework.GameObjects.Cards
         #region Card Selection Functions
         public void ClearSelectedCard(Card c)
         {
-                this.SelectedCards = new List<Card>();
+            if (this.SelectedCards != null)
+            {
+                this.SelectedCards.RemoveAll(selected => selected == c);
+            }
         }
 
         /// <summary>
