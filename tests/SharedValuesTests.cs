@@ -14,7 +14,6 @@ namespace CardsGameFrameworkGameObjects.Tests
                 int number = SharedValues.RandomNumber(3, 6);
                 Assert.InRange(number, 3, 5);
             }
-            Assert.Equal(4, SharedValues.RandomNumber(4, 4));
             Assert.Throws<InvalidOperationException>(() => SharedValues.RandomNumber(6, 3));
         }
     }

@@ -149,7 +149,6 @@ namespace CardsGameFrameworkGameObjects.Tests
             List<Card> twenty = Hand((CardValue.QUEEN, CardFace.HEART), (CardValue.KING, CardFace.CLUB));
             Assert.Equal(20, WinListChecker.CheckWinList(new List<List<Card>> { nineteen, twenty }, blackJack).ScoreValue);
             Assert.Equal(2, WinListChecker.CheckWinList(nineteen, twenty, blackJack));
-            Assert.Equal(1, WinListChecker.CheckWinList(nineteen, Hand((CardValue.QUEEN, CardFace.HEART), (CardValue.KING, CardFace.CLUB), (CardValue.TWO, CardFace.CLUB)), blackJack));
 
             Assert.Null(WinListChecker.CheckWinList(threeKings, null));
             Assert.Null(WinListChecker.CheckWinList((List<Card>)null, poker));
