@@ -38,22 +38,22 @@ namespace CardsGameFramework.GameObjects.CardWinLists
         /// </summary>
         private void AddWinList_Normal()
         {
-            List<List<CardDescription>> fwc = GetAllFourWinningCombos();
-            List<List<CardDescription>> twc = GetAllThreeWinningCombos();
-            foreach (var f in fwc)
+            List<List<CardDescription>> fourCardGroups = GetAllFourWinningCombos();
+            List<List<CardDescription>> threeCardGroups = GetAllThreeWinningCombos();
+            foreach (var f in fourCardGroups)
             {
-                foreach (var t in twc)
+                foreach (var t in threeCardGroups)
                 {
                     // A fresh list per pair keeps every key distinct, and it leaves f and t
                     // unchanged so they can be reused in later pairings.
-                    List<CardDescription> lfw = new List<CardDescription>();
+                    List<CardDescription> winCards = new List<CardDescription>();
                     // The four-card group is always first and the three-card group follows, so
                     // every normal key holds 7 cards.
-                    lfw.AddRange(f);
-                    lfw.AddRange(t);
+                    winCards.AddRange(f);
+                    winCards.AddRange(t);
                     // Every normal pairing gets the same score, 1, and the same label, whichever
                     // groups are used.
-                    this.WinList.Add(lfw, new WinListDefinition(1, "WIN"));
+                    this.WinList.Add(winCards, new WinListDefinition(1, "WIN"));
                 }
             }
         }

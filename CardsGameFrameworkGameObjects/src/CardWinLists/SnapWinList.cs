@@ -48,18 +48,18 @@ namespace CardsGameFramework.GameObjects.CardWinLists
             this.WinList = new Dictionary<List<CardDescription>, CardWinList.WinListDefinition>();
             foreach (Card currentCard in cards)
             {
-                bool add = false;
-                foreach (List<CardDescription> wlCurrentCard in this.WinList.Keys)
+                bool skip = false;
+                foreach (List<CardDescription> listedPair in this.WinList.Keys)
                 {
                     // The keys are List objects, which compare by reference, so the dictionary
                     // itself would not reject a duplicate value. This scan catches duplicates
                     // instead.
-                    if (wlCurrentCard[0].Value == currentCard.Description.Value || currentCard.Description.Value == null)
+                    if (listedPair[0].Value == currentCard.Description.Value || currentCard.Description.Value == null)
                     {
-                        add = true;
+                        skip = true;
                     }
                 }
-                if (!add) 
+                if (!skip) 
                 { 
                     this.WinList.Add(new List<CardDescription> { new CardDescription(null, currentCard.Description.Value),
                     new CardDescription(null, currentCard.Description.Value)}, new WinListDefinition(1, "SNAP - " + currentCard.Description.Value)); 
@@ -89,15 +89,15 @@ namespace CardsGameFramework.GameObjects.CardWinLists
             this.WinList = new Dictionary<List<CardDescription>, CardWinList.WinListDefinition>();
             foreach (Card currentCard in cards)
             {
-                bool add = false;
-                foreach (List<CardDescription> wlCurrentCard in this.WinList.Keys)
+                bool skip = false;
+                foreach (List<CardDescription> listedPair in this.WinList.Keys)
                 {
-                    if (wlCurrentCard[0].Value == currentCard.Description.Value && wlCurrentCard[0].Face == currentCard.Description.Face)
+                    if (listedPair[0].Value == currentCard.Description.Value && listedPair[0].Face == currentCard.Description.Face)
                     {
-                        add = true;
+                        skip = true;
                     }
                 }
-                if (!add)
+                if (!skip)
                 {
                     this.WinList.Add(new List<CardDescription> { new CardDescription(currentCard.Description.Face, currentCard.Description.Value),
                     new CardDescription(currentCard.Description.Face, currentCard.Description.Value)}, new WinListDefinition(1, "SNAP - " + currentCard.Description.Value));

@@ -9,14 +9,14 @@ namespace CardsGameFramework.GameObjects.Cards
         public CardValue cardValue;
         public int value;
         public int? secondValue = null;
-        public CardScoreValue(CardValue face, int score)
+        public CardScoreValue(CardValue cardValue, int score)
         {
-            this.cardValue = face;
+            this.cardValue = cardValue;
             this.value = score;
         }
-        public CardScoreValue(CardValue face, int score, int secondScore)
+        public CardScoreValue(CardValue cardValue, int score, int secondScore)
         {
-            this.cardValue = face;
+            this.cardValue = cardValue;
             this.value = score;
             this.secondValue = secondScore;
         }

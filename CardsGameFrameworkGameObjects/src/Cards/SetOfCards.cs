@@ -322,11 +322,11 @@ namespace CardsGameFramework.GameObjects.Cards
             {
                 // Reverses the order. With 5 cards it swaps 0 with 4 and 1 with 3, leaving the
                 // middle card in place.
-                int firstCard = this.Cards.Count - 1;
+                int lastCard = this.Cards.Count - 1;
                 for (int i = 0; i < this.Cards.Count / 2; i++)
                 {
-                    SwapCardPositions(i, firstCard);
-                    firstCard--;
+                    SwapCardPositions(i, lastCard);
+                    lastCard--;
                 }
                 if (setAllFaceDown)
                 {

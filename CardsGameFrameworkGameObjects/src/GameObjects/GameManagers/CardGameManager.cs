@@ -30,20 +30,20 @@ namespace GameObjects.GameManagers
             {
                 // Key order is dictionary order, so the deck's final card order depends on the
                 // order in which sets were added.
-                foreach (var cards in CardsBoard.Keys)
+                foreach (var setName in CardsBoard.Keys)
                 {
                     // This is a substring test, not an equality test, so any key that merely
                     // contains the deck name is skipped as well as the deck itself. Empty or null
                     // sets are skipped.
-                    if (!cards.Contains(CardDeckName)
-                        && CardsBoard[cards] != null
-                        && CardsBoard[cards].Cards != null
-                        && CardsBoard[cards].Cards.Count > 0)
+                    if (!setName.Contains(CardDeckName)
+                        && CardsBoard[setName] != null
+                        && CardsBoard[setName].Cards != null
+                        && CardsBoard[setName].Cards.Count > 0)
                     {
                         // The set object is modified, not the dictionary, so enumerating the keys
                         // stays valid. Cards are appended to the deck in the order each set gives
                         // them up.
-                        CardsBoard[CardDeckName].AddCards(CardsBoard[cards].TakeAllCards());
+                        CardsBoard[CardDeckName].AddCards(CardsBoard[setName].TakeAllCards());
                     }
                 }
             }
