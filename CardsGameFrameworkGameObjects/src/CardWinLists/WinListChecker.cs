@@ -143,7 +143,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                     }
                     // Any total of 21 is labelled BLACKJACK, whatever MaxScoreValue or the card
                     // count is.
-                    if (handScore == 21)
+                    if (handScore == BlackJackWinList.BLACKJACK_SCORE)
                     {
                         winValue = new CardWinList.WinListDefinition(handScore, "BLACKJACK");
                     } else if (handScore > -1)
@@ -186,8 +186,6 @@ namespace CardsGameFramework.GameObjects.CardWinLists
         //returns 0 for a tie / 1 if player1 wins / 2 if player2 wins
         public static int? CheckWinList(List<Card> playerOneCardsList, List<Card> playerTwoCardsList, CardWinList winList)
         {
-        	// Return values: 0 for a tie, 1 if player one wins, 2 if player two wins.
-        	bool defaultOutcome = true;
             CardWinList.WinListDefinition playerOneVal = CheckWinList(playerOneCardsList, winList);
             CardWinList.WinListDefinition playerTwoVal = CheckWinList(playerTwoCardsList, winList);
             // A BUST is a result with score -1, not null, so it still beats a hand with no result.
@@ -214,7 +212,7 @@ namespace CardsGameFramework.GameObjects.CardWinLists
                 return playerOneVal.ScoreValue > playerTwoVal.ScoreValue ? 1 : 2;
             else
             {
-                if (winList.InvertedScoring == defaultOutcome)
+                if (winList.InvertedScoring)
                     return playerOneVal.ScoreValue > playerTwoVal.ScoreValue ? 2 : 1;
             }
 

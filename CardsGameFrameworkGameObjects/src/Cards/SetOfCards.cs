@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GameObjects.GameManager;
 
 namespace CardsGameFramework.GameObjects.Cards
 {
@@ -288,7 +289,7 @@ namespace CardsGameFramework.GameObjects.Cards
             {
                 // The result is used directly as an index, so RandomNumber must exclude its upper
                 // bound.
-                int position = global::GameObjects.GameManager.SharedValues.RandomNumber(0, this.Cards.Count);
+                int position = SharedValues.RandomNumber(0, this.Cards.Count);
                 Card output = this.Cards[position];
                 this.Cards.RemoveAt(position);
                 return output;
@@ -310,7 +311,7 @@ namespace CardsGameFramework.GameObjects.Cards
             {
                 for (int i = 0; i < this.Cards.Count; i++)
                 {
-                    int position = global::GameObjects.GameManager.SharedValues.RandomNumber(0, this.Cards.Count);
+                    int position = SharedValues.RandomNumber(0, this.Cards.Count);
                     SwapCardPositions(i, position);
                 }
             }
@@ -356,10 +357,9 @@ namespace CardsGameFramework.GameObjects.Cards
         {
             if (pos1 != pos2)
             {
-                Card tempCardValue = null;
-                tempCardValue = this.Cards[pos1];
+                Card tempCard = this.Cards[pos1];
                 this.Cards[pos1] = this.Cards[pos2];
-                this.Cards[pos2] = tempCardValue;
+                this.Cards[pos2] = tempCard;
             }
         }
 
@@ -413,12 +413,10 @@ namespace CardsGameFramework.GameObjects.Cards
         public List<Card> TakeAllCards()
         {
             List<Card> output = new List<Card>();
-            int position = 0;
             while (this.Cards.Count > 0)
             {
-                // position stays 0. Each call removes the current top card, so the output keeps
-                // top-to-bottom order.
-                output.Add(TakeCard(this.Cards[position]));
+                // Each call removes the current top card, so the output keeps top-to-bottom order.
+                output.Add(TakeCard(this.Cards[0]));
             }
             this.Cards = new List<Card>();
             return output;
